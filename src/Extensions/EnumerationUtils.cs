@@ -43,8 +43,8 @@ namespace Garretor.Middleware.Extensions
                 var Name = Item.ToString();
                 // Aliased members with the same value return the same ToString name, so GetField
                 // finds the first declared alias's field and its description.
-                var Filed = Item.GetType().GetField(Name);
-                var Attributes=Filed.GetCustomAttributes(typeof(DescriptionAttribute),false);
+                var Field = Item.GetType().GetField(Name);
+                var Attributes=Field.GetCustomAttributes(typeof(DescriptionAttribute),false);
                 if (Attributes!=null&&Attributes.Length>0&&Attributes[0] is DescriptionAttribute Attribute)
                 {
                     Name = Attribute.Description;
