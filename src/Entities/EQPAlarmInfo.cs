@@ -10,9 +10,6 @@ namespace Garretor.Middleware.Entities
         /// 等级1-2：Alarm 等级3-7：Warning
         /// </summary>
         public int Level { get; set; }
-        /// <summary>
-        /// Level 1 to 2 counts as an alarm and 3 to 7 as a warning, so Type and Level should agree.
-        /// </summary>
         public int UnitId { get; set; }
         /// <summary>
         /// 预留待定
