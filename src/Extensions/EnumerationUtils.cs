@@ -18,8 +18,7 @@ namespace Garretor.Middleware.Extensions
             var Dictionary = new Dictionary<string, TValueType>();
             // GetValues returns values sorted by their unsigned magnitude, so entries come in
             // numeric order, not declaration order.
-            var Array=Enum.GetValues(typeof(TEnumType));
-            foreach (var Item in Array)
+            foreach (var Item in Enum.GetValues(typeof(TEnumType)))
             {
                 // The cast unboxes the enum; TValueType must match the enum's underlying type (for
                 // example byte for a byte-based enum) or an InvalidCastException is thrown.
@@ -37,8 +36,7 @@ namespace Garretor.Middleware.Extensions
         public static IDictionary<string,TValueType> ToDescriptionDictionary<TEnumType,TValueType>() where TEnumType : Enum
         {
             var Dictionary = new Dictionary<string, TValueType>();
-            var Array=Enum.GetValues(typeof(TEnumType));
-            foreach (var Item in Array)
+            foreach (var Item in Enum.GetValues(typeof(TEnumType)))
             {
                 var Name = Item.ToString();
                 // Aliased members with the same value return the same ToString name, so GetField
